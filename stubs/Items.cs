@@ -11,7 +11,7 @@ namespace Eco.Gameplay.Items
     {
         public LocString DisplayName
         {
-            get { return Localizer.DoStr(this.GetType().GetCustomAttribute<LocDisplayNameAttribute>()?.Name ?? this.GetType().Name); }
+            get { return Localizer.DoStr(this.GetType().GetCustomAttribute<LocDisplayNameAttribute>().Name); }
         }
 
         public virtual LocString DisplayDescription { get { return Localizer.DoStr(string.Empty); } }

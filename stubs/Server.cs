@@ -36,7 +36,7 @@ namespace Eco.Gameplay.Players
         /// <summary>What a player reads on an item: name, description, weight, tags and Ecopedia page.</summary>
         public static string Look(Type itemType)
         {
-            var item = (Item)Activator.CreateInstance(itemType);
+            var item = Activator.CreateInstance(itemType) as Item ?? throw new InvalidOperationException($"{itemType.Name} is not an item");
             var tags = itemType.GetCustomAttributes<TagAttribute>().Select(t => t.Name).ToList();
             var page = itemType.GetCustomAttribute<EcopediaAttribute>();
             return $"{item.DisplayName}: {item.DisplayDescription}\n"
