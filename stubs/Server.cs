@@ -40,23 +40,18 @@ namespace Eco.Gameplay.Players
             var tags = itemType.GetCustomAttributes<TagAttribute>().Select(t => t.Name).ToList();
             var page = itemType.GetCustomAttribute<EcopediaAttribute>();
             return $"{item.DisplayName}: {item.DisplayDescription}\n"
-                + $"weight {itemType.GetCustomAttribute<WeightAttribute>()?.Weight}; tags: {(tags.Count > 0 ? string.Join(", ", tags) : "none")}\n"
-                + (page == null ? "no Ecopedia page" : $"Ecopedia: {page.Chapter} / {page.Page}{(page.CreateAsSubPage ? " (sub page)" : string.Empty)}, tooltip {page.Tooltip}");
+                + $"weight {itemType.GetCustomAttribute<WeightAttribute>().Weight}; tags: {(tags.Count > 0 ? string.Join(", ", tags) : "none")}\n"
+                + $"Ecopedia: {page.Chapter} / {page.Page}{(page.CreateAsSubPage ? " (sub page)" : string.Empty)}, tooltip {page.Tooltip}";
         }
 
         /// <summary>A placed object: its name, vehicle values, components and occupied blocks.</summary>
         public static string Describe(WorldObject worldObject)
         {
             var vehicle = worldObject.GetComponent<VehicleComponent>();
-            var text = $"{worldObject.DisplayName}: components {string.Join(", ", worldObject.Components.Select(c => c.GetType().Name))}; "
-                + $"occupies {worldObject.Occupancy.Count} blocks";
-            if (vehicle != null)
-            {
-                var power = vehicle.HumanPowerFactor.HasValue ? $"human powered at {vehicle.HumanPowerFactor}" : "not human powered";
-                text += $"\nvehicle: max speed {vehicle.MaxSpeed}, second value {vehicle.SecondValue}, seats {vehicle.Seats}, {power}";
-            }
-
-            return text;
+            var power = vehicle.HumanPowerFactor.HasValue ? $"human powered at {vehicle.HumanPowerFactor}" : "not human powered";
+            return $"{worldObject.DisplayName}: components {string.Join(", ", worldObject.Components.Select(c => c.GetType().Name))}; "
+                + $"occupies {worldObject.Occupancy.Count} blocks\n"
+                + $"vehicle: max speed {vehicle.MaxSpeed}, second value {vehicle.SecondValue}, seats {vehicle.Seats}, {power}";
         }
     }
 
