@@ -37,7 +37,7 @@ namespace Eco.Mods.TechTree
     #region Black
 
     /// <summary>
-    /// All seven coloured items share the ColoredBicycle tag, which lets them be grouped wherever
+    /// All ten coloured items share the ColoredBicycle tag, which lets them be grouped wherever
     /// that tag is used, and the same Ecopedia page and weight as the plain bicycle.
     /// </summary>
     [Serialized]
