@@ -46,12 +46,9 @@ namespace Eco.Gameplay.Items
         public TagAttribute(string name, int value)
         {
             this.Name = name;
-            this.Value = value;
         }
 
         public string Name { get; }
-
-        public int Value { get; }
     }
 
     public enum InPageTooltip
